@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class movingScript : MonoBehaviour {
+
+	private float speed = 5.0F;
+	public Transform target;
+	
+	void Start() {
+
+	}
+	
+	void Update() {
+		if (Input.GetMouseButton(0)&& !cameraScript.movment && !cameraScript.blockMyCurser) {
+
+
+			if(Input.GetTouch(0).phase == TouchPhase.Moved) {
+				transform.RotateAround(target.position, Vector3.up, Input.GetAxis("Mouse X") * 2);
+			}
+
+			}
+}
+}

@@ -332,7 +332,7 @@ public class cameraScript : MonoBehaviour {
 		
 		
 		
-		if(GameTime<=1)
+		if(GameTime<=1 && !gmeOverBool)
 		{
 			gmeOverBool = true;
 			Time.timeScale =0;

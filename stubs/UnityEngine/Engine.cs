@@ -70,17 +70,17 @@ namespace UnityEngine
 				body.force = Vector3.zero;
 				o.transform.position = o.transform.position + body.velocity * dt;
 				SphereCollider sphere = o.GetComponent<SphereCollider>();
+				if (sphere == null)
+					continue;
 				foreach (GameObject other in scene)
 				{
 					SphereCollider otherSphere = other.GetComponent<SphereCollider>();
-					if (sphere == null || other == o || otherSphere == null || !other.activeSelf)
+					if (other == o || otherSphere == null || !other.activeSelf)
 						continue;
 					if ((other.transform.position - o.transform.position).magnitude > sphere.radius + otherSphere.radius)
 						touching.Remove((o, other));
 					else if (touching.Add((o, other)))
-					{
 						Send(new List<GameObject> { o, other }, "OnCollisionEnter", new Collision());
-					}
 				}
 			}
 		}

@@ -90,8 +90,10 @@ namespace UnityEngine
 			foreach (GameObject o in scene)
 				foreach (Component c in o.components.ToArray())
 				{
+					if (!(c is MonoBehaviour) || !o.activeSelf)
+						continue;
 					MethodInfo method = c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-					if (c is MonoBehaviour && method != null && o.activeSelf)
+					if (method != null)
 						method.Invoke(c, args);
 				}
 		}

@@ -38,7 +38,6 @@ public class shooterScript: MonoBehaviour {
 	{
 		Vector3 scale = new Vector3 (Screen.width / ScreenWidth, Screen.height / ScreenHeight, 1f);
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, scale);
-		GUIStyle style = new GUIStyle (GUI.skin.label);
 
 		if (cameraScript.gamePauseButton == false && nextLevel.loadNextLevel == 0 && cameraScript.GameTime >= 1)
 				{
@@ -98,12 +97,11 @@ public class shooterScript: MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		Vector3 v2 = GetComponent<Rigidbody> ().velocity;
-		if(v2.magnitude <=1.3 && once)
+		if(GetComponent<Rigidbody> ().velocity.magnitude <=1.3 && once)
 		{
 			if(GetComponent<Rigidbody>().velocity.magnitude!=0)
 			{
-				GetComponent<Rigidbody>().velocity =new Vector3(0f,0f,0f);
+				GetComponent<Rigidbody>().velocity =Vector3.zero;
 				GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
 				buttonRelease1=false;
 				buttonRelease2=false;

@@ -14,7 +14,7 @@ public class cameraScript : MonoBehaviour {
 	public Texture LevelClearedTexture;
 	public Texture LevelPausedTexture;
 	public Texture gmeOverTexture;
-	private Vector3 abc = new Vector3 (0,0,0);
+	private Vector3 abc = Vector3.zero;
 	public Texture blackPati;
 	public static bool gameEnded;
 	public float Gamescore;
@@ -288,7 +288,7 @@ public class cameraScript : MonoBehaviour {
 		GUI.Label(new Rect(30,40,250,80) ,"STROKES" ,style);
 		GUI.Label(new Rect(110,98,250,80) , ""+shooterScript.TotalStokes, style);
 		GUI.Label(new Rect(1125,40,250,80) ,"TIME",style);
-		GUI.Label(new Rect(1120,98,250,80) , ""+"0"+minutes + ":"+ seconds ,style);
+		GUI.Label(new Rect(1120,98,250,80) , "0"+minutes + ":"+ seconds ,style);
 		
 		if(!gmeOverBool){
 			if (GUI.Button (new Rect (20, 650, 90, 107), string.Empty, myskin.customStyles[2]))

@@ -41,7 +41,7 @@ public class mainMenu : MonoBehaviour {
 
 	void OnGUI ()
 		{
-		Vector3 scale = new Vector3 (Screen.width / 1280f, Screen.height / 800f, 1f);
+		Vector3 scale = new Vector3 (Screen.width / shooterScript.ScreenWidth, Screen.height / shooterScript.ScreenHeight, 1f);
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, scale);
 		GUIStyle style = new GUIStyle (GUI.skin.label);
 		style.normal.textColor = Color.grey;

@@ -268,7 +268,7 @@ public class cameraScript : MonoBehaviour {
 	void OnGUI () 
 	{
 		
-		Vector3 scale = new Vector3(Screen.width / 1280f, Screen.height / 800f, 1.0f);
+		Vector3 scale = new Vector3(Screen.width / shooterScript.ScreenWidth, Screen.height / shooterScript.ScreenHeight, 1.0f);
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		
 		GUIStyle style = new GUIStyle(GUI.skin.label);

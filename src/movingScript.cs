@@ -10,7 +10,7 @@ public class movingScript : MonoBehaviour {
 	}
 	
 	void Update() {
-		if (Input.GetMouseButton(0)&& !cameraScript.movment && !cameraScript.blockMyCurser) {
+		if (Input.GetMouseButton(0)&& !cameraScript.movement && !cameraScript.blockMyCursor) {
 
 
 			if(Input.GetTouch(0).phase == TouchPhase.Moved) {

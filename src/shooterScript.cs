@@ -15,7 +15,7 @@ public class shooterScript: MonoBehaviour {
 	public Transform pointArrow;
 	private float minCheck =5f;
 	public float force;
-	public static int TotalStokes =0;
+	public static int TotalStrokes =0;
 	public static bool once;
 	public static bool resetGame;
 	public float progreelengthh = 310f;
@@ -23,7 +23,7 @@ public class shooterScript: MonoBehaviour {
 	public Texture progressInnerr;
 	public AudioClip hitSound;
 	void Start () {
-		TotalStokes =0;
+		TotalStrokes =0;
 		buttonRelease1 = false;
 		buttonRelease2 = false;
 		once = false;
@@ -85,7 +85,7 @@ public class shooterScript: MonoBehaviour {
 					
 					move_my_ball_one_time();
 					
-					cameraScript.movment = true;
+					cameraScript.movement = true;
 					if (PlayerPrefs.GetInt ("sound") == 0) {
 						
 						GetComponent<AudioSource> ().PlayOneShot (hitSound);
@@ -110,7 +110,7 @@ public class shooterScript: MonoBehaviour {
 				cameraScript.timeDelay =1;
 				cameraScript.destroyMyBall=false;
 				cameraScript.instiatemyStuff=false;
-				cameraScript.blockMyCurser =false;
+				cameraScript.blockMyCursor =false;
 				PressTime=1;
 				once = false;
 				Debug.Log("Now intiate");
@@ -123,7 +123,7 @@ public class shooterScript: MonoBehaviour {
 
 	void move_my_ball_one_time(){
 		force = pointArrow.eulerAngles.y;
-		shooterScript.TotalStokes++;
+		shooterScript.TotalStrokes++;
 		if(pressButtonForce <= 1.3f)
 		{
 			pressButtonForce =0.2f;

@@ -26,8 +26,8 @@ public class cameraScript : MonoBehaviour {
 	public float minutes;
 	public float seconds;
 	public GameObject game;
-	public static bool movment;
-	public static bool blockMyCurser;
+	public static bool movement;
+	public static bool blockMyCursor;
 	public static bool handler;
 	public GameObject tempPointer;
 	public GameObject Originalpointer;
@@ -54,8 +54,8 @@ public class cameraScript : MonoBehaviour {
 	public bool hitSoundOnceCleard;
 	// Use this for initialization
 	void Start () {
-		movment = false;
-		blockMyCurser = false;
+		movement = false;
+		blockMyCursor = false;
 		nextLevel.loadNextLevel = 0;
 		GameTime = 120.0f;
 		
@@ -286,7 +286,7 @@ public class cameraScript : MonoBehaviour {
 		GUI.DrawTexture(new Rect(1010,100,270,54), HitsTexture);
 		GUI.DrawTexture(new Rect(0,100,270,54), timeTexture);
 		GUI.Label(new Rect(30,40,250,80) ,"STROKES" ,style);
-		GUI.Label(new Rect(110,98,250,80) , ""+shooterScript.TotalStokes, style);
+		GUI.Label(new Rect(110,98,250,80) , ""+shooterScript.TotalStrokes, style);
 		GUI.Label(new Rect(1125,40,250,80) ,"TIME",style);
 		GUI.Label(new Rect(1120,98,250,80) , "0"+minutes + ":"+ seconds ,style);
 		
@@ -403,7 +403,7 @@ public class cameraScript : MonoBehaviour {
 			
 			GUI.Label(new Rect(460,240,340,80) ,"HIGHSCORE: " + highScore,style2);
 			
-			GUI.Label(new Rect(460,340,340,80) ,"STROKES: " + shooterScript.TotalStokes,style2);
+			GUI.Label(new Rect(460,340,340,80) ,"STROKES: " + shooterScript.TotalStrokes,style2);
 			
 			
 			if(GUI.Button(new Rect(265,438,230,90),string.Empty,myskin.customStyles[33])){
@@ -487,7 +487,7 @@ public class cameraScript : MonoBehaviour {
 					instiatemyStuff = true;
 					
 					shooterScript.resetGame =false;
-					movment = false;
+					movement = false;
 					pointerNew.SetActive(true);
 					
 				}
@@ -527,14 +527,14 @@ public class cameraScript : MonoBehaviour {
 		if (rect.Contains(Input.mousePosition))
 		{
 			handler=true;
-			blockMyCurser=true;
+			blockMyCursor=true;
 			
 			
 		}
 		else{
-			blockMyCurser= false;}
+			blockMyCursor= false;}
 		
-		if (Input.GetMouseButton(0) && !movment && !blockMyCurser)
+		if (Input.GetMouseButton(0) && !movement && !blockMyCursor)
 		{
 			transform.RotateAround(target.position,Vector3.up,Input.GetAxis("Mouse X") * 2);
 			tempPointer.transform.RotateAround(target.position,Vector3.up,Input.GetAxis("Mouse X") * 2);
@@ -542,7 +542,7 @@ public class cameraScript : MonoBehaviour {
 			
 		}
 		if(Input.touchCount >=1) {
-			if(!movment && !blockMyCurser){
+			if(!movement && !blockMyCursor){
 				
 				switch(Input.GetTouch(0).phase)
 				{

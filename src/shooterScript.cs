@@ -132,9 +132,9 @@ public class shooterScript: MonoBehaviour {
 		{
 			pressButtonForce = 0.8f;
 		}
-		GameObject hull = GameObject.FindWithTag("MainCamera");
+		GameObject mainCamera = GameObject.FindWithTag("MainCamera");
 		
-		GetComponent<Rigidbody>().AddForce((transform.position.x-hull.transform.position.x)*1000*pressButtonForce,0,(gameObject.transform.position.z-hull.transform.position.z)*1000*pressButtonForce);
+		GetComponent<Rigidbody>().AddForce((transform.position.x-mainCamera.transform.position.x)*1000*pressButtonForce,0,(gameObject.transform.position.z-mainCamera.transform.position.z)*1000*pressButtonForce);
 		
 		once =true;
 		PressTime=1f;
